@@ -14,13 +14,27 @@ namespace CarManager.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>
-        /// Shows the password dialog modally, runs act once it is shown and presses 取消 when
-        /// act left it open; closes every message box, and after five seconds the dialog too, so
-        /// that no run hangs. True when act left the dialog open.
-        /// </summary>
-        private static bool ShowDialog(Form form, System.Action<Form> act)
+        private static void TypePasswords(Form form, string old, string pwd, string confirm)
         {
+            Find<TextBox>(form, "txt老密码").Text = old;
+            Find<TextBox>(form, "txt新密码").Text = pwd;
+            Find<TextBox>(form, "txt新密码1").Text = confirm;
+        }
+
+        /// <summary>
+        /// Signs in a new user whose password is "old", shows the password dialog modally, types
+        /// the three boxes, presses 确定, and presses 取消 when that left the dialog open. Closes
+        /// every message box, and after five seconds the dialog too, so that no run hangs. True
+        /// when 确定 left the dialog open.
+        /// </summary>
+        private static bool ChangePassword(string old, string pwd, string confirm, out string code)
+        {
+            code = "pwd" + System.Guid.NewGuid().ToString("N");
+            BllTests.AddUser(code, "old");
+            PublicData.LoginCode = code;
+            PublicData.Pwd = "old";
+
+            AlterPasswordForm form = new AlterPasswordForm();
             bool stayedOpen = false;
             int ticks = 0;
             Timer closer = new Timer { Interval = 50 };
@@ -34,7 +48,8 @@ namespace CarManager.Tests
             closer.Start();
             form.Shown += (s, e) =>
             {
-                act(form);
+                TypePasswords(form, old, pwd, confirm);
+                Find<Button>(form, "btnEnter").PerformClick();
                 stayedOpen = form.Visible;
                 if (stayedOpen)
                 {
@@ -46,26 +61,11 @@ namespace CarManager.Tests
             return stayedOpen;
         }
 
-        private static void TypePasswords(Form form, string old, string pwd, string confirm)
-        {
-            Find<TextBox>(form, "txt老密码").Text = old;
-            Find<TextBox>(form, "txt新密码").Text = pwd;
-            Find<TextBox>(form, "txt新密码1").Text = confirm;
-        }
-
         [Fact]
         public void AlterPasswordChangesTheSignedInUsersPassword()
         {
-            string code = "pwd" + System.Guid.NewGuid().ToString("N");
-            BllTests.AddUser(code, "old");
-            PublicData.LoginCode = code;
-            PublicData.Pwd = "old";
-
-            Assert.False(ShowDialog(new AlterPasswordForm(), f =>
-            {
-                TypePasswords(f, "old", "new1", "new1");
-                Find<Button>(f, "btnEnter").PerformClick();
-            }));
+            string code;
+            Assert.False(ChangePassword("old", "new1", "new1", out code));
 
             Assert.Equal("new1", PublicData.Pwd);
             Assert.Equal("new1", BllTests.UserRow(code)["Pwd"]);
@@ -93,16 +93,8 @@ namespace CarManager.Tests
         [InlineData("old", "x123456789x123456789x123456789x123456789x123456789x", "x123456789x123456789x123456789x123456789x123456789x")]
         public void AlterPasswordRefusalKeepsTheDialogOpenAndThePassword(string old, string pwd, string confirm)
         {
-            string code = "pwd" + System.Guid.NewGuid().ToString("N");
-            BllTests.AddUser(code, "old");
-            PublicData.LoginCode = code;
-            PublicData.Pwd = "old";
-
-            Assert.True(ShowDialog(new AlterPasswordForm(), f =>
-            {
-                TypePasswords(f, old, pwd, confirm);
-                Find<Button>(f, "btnEnter").PerformClick();
-            }));
+            string code;
+            Assert.True(ChangePassword(old, pwd, confirm, out code));
 
             Assert.Equal("old", PublicData.Pwd);
             Assert.Equal("old", BllTests.UserRow(code)["Pwd"]);
