@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using CarManager.BaseInfo;
 using CarManager.Bll;
 using CarManager.管理员资料库;
 using CarManager.用车申请;
@@ -90,6 +91,7 @@ namespace CarManager.Tests
         [InlineData("wrong", "new1", "new1")]
         [InlineData("old", " old ", " old ")]
         [InlineData("old", "new1", "new2")]
+        [InlineData("old", "   ", "   ")]
         [InlineData("old", "x123456789x123456789x123456789x123456789x123456789x", "x123456789x123456789x123456789x123456789x123456789x")]
         public void AlterPasswordRefusalKeepsTheDialogOpenAndThePassword(string old, string pwd, string confirm)
         {
@@ -98,6 +100,24 @@ namespace CarManager.Tests
 
             Assert.Equal("old", PublicData.Pwd);
             Assert.Equal("old", BllTests.UserRow(code)["Pwd"]);
+        }
+
+        [Fact]
+        public void AlterPasswordKeepsThePasswordWhenTheStoredUpdateFails()
+        {
+            SqlLiteHelper.UpdateData("CREATE TRIGGER FailPwd BEFORE UPDATE OF Pwd ON HZ_User WHEN NEW.Pwd = 'fails' BEGIN SELECT RAISE(ABORT, 'lost'); END", false);
+            try
+            {
+                string code;
+                Assert.True(ChangePassword("old", "fails", "fails", out code));
+
+                Assert.Equal("old", PublicData.Pwd);
+                Assert.Equal("old", BllTests.UserRow(code)["Pwd"]);
+            }
+            finally
+            {
+                SqlLiteHelper.UpdateData("DROP TRIGGER FailPwd", false);
+            }
         }
 
         [Fact]

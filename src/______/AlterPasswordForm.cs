@@ -91,7 +91,12 @@ namespace  CarManager.管理员资料库
                     }
                     else
                     {
-                        if (txt新密码.Text.Length > 50)
+                        if (txt新密码.Text.Trim() == "")
+                        {
+                            MessageBox.Show("新密码不能为空，请重新输入！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            txt新密码.Focus();
+                        }
+                        else if (txt新密码.Text.Length > 50)
                         {
                             MessageBox.Show("密码长度请不要超过50个字符，请重新输入！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             txt新密码.Focus();
@@ -108,10 +113,10 @@ namespace  CarManager.管理员资料库
                             else
                             {
                                 // The trimmed value becomes the password that later checks against
-                                // PublicData.Pwd compare to.
-                                PublicData.Pwd = txt新密码1.Text.Trim();
+                                // PublicData.Pwd compare to, once it is stored.
                                 BllUser objBLL = new BllUser();
-                                objBLL.UpdatePwd(PublicData.Pwd,PublicData.LoginCode);
+                                objBLL.UpdatePwd(txt新密码1.Text.Trim(),PublicData.LoginCode);
+                                PublicData.Pwd = txt新密码1.Text.Trim();
                                 MessageBox.Show("密码修改成功！\n新密码是：" + txt新密码.Text.Trim() + "！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 Close();
                             }
